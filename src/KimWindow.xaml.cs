@@ -1,0 +1,6 @@
+namespace KimChat
+{
+    using System.Windows;
+    using System.Windows.Controls;
+    using KimChat;
+}
