@@ -573,6 +573,7 @@ namespace KimChat
                 if (unlogged && toScan == "")
                 {
                     toScan = drawFlag();
+                    index = 0;
                 }else
                 if (unlogged && index == -1)
                 {
