@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using KimChat;
 using Xunit;
 
 namespace KimChat.Tests
