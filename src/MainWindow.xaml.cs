@@ -756,7 +756,7 @@ namespace KimChat
             }
             else
             {
-                slice[0] = slice[1] = (char)32;
+                slice[0] = slice[1] = slice[2] = (char)32;
             }
 
             if (loginTab[0] == true)
@@ -815,7 +815,7 @@ namespace KimChat
             String stringyString = "";
 
             Timer += 1;
-            if (Timer == 20)
+            if (Timer >= 20)
             {
                 if (typing)
                 {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 
 namespace KimChat
 {
@@ -31,7 +32,7 @@ namespace KimChat
 
 
             // The file is emptied before being appended to, so it only ever holds one profile
-            // across four lines: name, password, post count and love.
+            // across four lines: name, password hash, post count and love.
             System.IO.File.WriteAllText("saveDate.txt", string.Empty);
             System.IO.StreamWriter file = System.IO.File.AppendText("saveDate.txt");
             file.WriteLine(userName);
@@ -46,14 +47,14 @@ namespace KimChat
             // This always overwrites any existing profile and always reports success.
             System.IO.File.WriteAllText("saveDate.txt", string.Empty);
             System.IO.StreamWriter file = System.IO.File.AppendText("saveDate.txt");
+            passWord = hashPassword(password, RandomNumberGenerator.GetBytes(16));
             file.WriteLine(userName);
-            file.WriteLine(password);
+            file.WriteLine(passWord);
             file.WriteLine("0");
             file.WriteLine("100");
             file.Close();
             Boolean state = true;
             this.userName = userName;
-            passWord = password;
 
             return state;
 
@@ -82,10 +83,13 @@ namespace KimChat
                 }
 
 
-                if (getter[0] == userName && getter[1] == password)
+                // The password line is "salt:hash" in Base64. A line without ':' is a profile saved
+                // before passwords were hashed, and is compared as typed.
+                string[] saved = getter[1].Split(':');
+                if (getter[0] == userName && (saved.Length == 2 ? getter[1] == hashPassword(password, Convert.FromBase64String(saved[0])) : getter[1] == password))
                 {
                     this.userName = userName;
-                    passWord = password;
+                    passWord = hashPassword(password, RandomNumberGenerator.GetBytes(16));
                     numberOfPosts = Convert.ToInt32(getter[2]);
                     loveForLeader = Convert.ToUInt64(getter[3]);
                     state = true;
@@ -101,6 +105,13 @@ namespace KimChat
 
 
             return state;
+        }
+
+        // Only a salted PBKDF2 hash of the password is kept, never the password itself.
+        static string hashPassword(string password, byte[] salt)
+        {
+            byte[] hash = Rfc2898DeriveBytes.Pbkdf2(password, salt, 100000, HashAlgorithmName.SHA256, 32);
+            return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash);
         }
     }
 }

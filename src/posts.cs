@@ -40,7 +40,7 @@ namespace KimChat
             // are indented by the prefix width.
             if (post.Length > 80 - userLength)
             {
-                overSpill = new string[(post.Length / (80 - userLength)) + 1];
+                overSpill = new string[(post.Length + 80 - userLength - 1) / (80 - userLength)];
 
                 overSpill[0] = user + ": " + post.Substring(0, 80 - userLength);
 
@@ -50,10 +50,9 @@ namespace KimChat
                     {
                         try
                         {
-                            // The final chunk leaves off the post's last character. If the chunk
-                            // would be empty or negative, Substring throws and the notice text is
-                            // used instead.
-                            overSpill[i] = spaceing + post.Substring((80 - userLength) * i, post.Length - (80 - userLength) * i - 1);
+                            // The final chunk holds the rest of the post. If Substring throws, the
+                            // notice text is used instead.
+                            overSpill[i] = spaceing + post.Substring((80 - userLength) * i, post.Length - (80 - userLength) * i);
 
 
                         }
@@ -98,7 +97,7 @@ namespace KimChat
                     }
                     else
                     {
-                        for (int el = 0; el <= overSpill.Length; el++)
+                        for (int el = 0; el <= overSpill.Length && el < lastPosts.Length; el++)
                         {
                             if (el == overSpill.Length)
                             {

@@ -20,7 +20,7 @@ namespace KimChat.Tests
         public void PostingFillsTheFeedWrapsLongPostsAndSavesTheLove()
         {
             var user = new UserAccount();
-            user.newUser("Ann", "pw");
+            user.newUser("Ann", "pw!");
             var thePosts = new posts();
 
             Send(thePosts, user, "hello");
@@ -39,14 +39,16 @@ namespace KimChat.Tests
             Send(thePosts, user, text);
             Assert.Equal("Ann: " + new string('a', 75), thePosts.lastPosts[0]);
             Assert.Equal("     " + new string('b', 75), thePosts.lastPosts[1]);
-            Assert.Equal("     ccccccccc", thePosts.lastPosts[2]);
+            Assert.Equal("     cccccccccX", thePosts.lastPosts[2]);
             Assert.Equal(" ", thePosts.lastPosts[3]);
             Assert.Equal("Ann: again", thePosts.lastPosts[4]);
             Assert.Equal("Ann: hello", thePosts.lastPosts[6]);
             Assert.Equal(Offset + "Love for Supreme Leader: 121%", thePosts.lastPosts[29]);
 
             Assert.Equal(3, user.numberOfPosts);
-            Assert.Equal(new[] { "Ann", "pw", "3", "133" }, File.ReadAllLines("saveDate.txt"));
+            string[] saved = File.ReadAllLines("saveDate.txt");
+            Assert.Equal(new[] { "Ann", "3", "133" }, new[] { saved[0], saved[2], saved[3] });
+            Assert.DoesNotContain("pw!", saved[1]);
         }
 
         [Fact]
@@ -63,6 +65,10 @@ namespace KimChat.Tests
             Assert.Equal(110UL, loaded.loveForLeader);
 
             Assert.False(new UserAccount().getUser("Ann", "wrong"));
+
+            // A profile saved before passwords were hashed still loads.
+            File.WriteAllLines("saveDate.txt", new[] { "Ann", "pw", "2", "121" });
+            Assert.True(new UserAccount().getUser("Ann", "pw"));
 
             File.Delete("saveDate.txt");
             Assert.False(new UserAccount().getUser("Ann", "pw"));
@@ -84,11 +90,16 @@ namespace KimChat.Tests
         }
 
         [Fact]
-        public void ExactMultipleLengthGivesTheNoticeAndAFullFeedDropsItsOldestLines()
+        public void LongPostsWrapWholeAndAFullFeedDropsItsOldestLines()
         {
             var thePosts = new posts();
             thePosts.addPost("Ann", new string('a', 150), "", 100);
-            Assert.Equal("     [watch that length comrade]", thePosts.lastPosts[2]);
+            Assert.Equal("     " + new string('a', 75), thePosts.lastPosts[1]);
+            Assert.Equal(" ", thePosts.lastPosts[2]);
+
+            thePosts.addPost("Ann", new string('b', 75 * 31), "", 100);
+            Assert.Equal("     " + new string('b', 75), thePosts.lastPosts[28]);
+            Assert.Equal("Love for Supreme Leader: 100%", thePosts.lastPosts[29]);
 
             for (int i = 0; i < 20; i++)
             {
