@@ -89,7 +89,7 @@ namespace KimChat
                 if (getter[0] == userName && (saved.Length == 2 ? getter[1] == hashPassword(password, Convert.FromBase64String(saved[0])) : getter[1] == password))
                 {
                     this.userName = userName;
-                    passWord = hashPassword(password, RandomNumberGenerator.GetBytes(16));
+                    passWord = saved.Length == 2 ? getter[1] : hashPassword(password, RandomNumberGenerator.GetBytes(16));
                     numberOfPosts = Convert.ToInt32(getter[2]);
                     loveForLeader = Convert.ToUInt64(getter[3]);
                     state = true;
