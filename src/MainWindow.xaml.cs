@@ -751,12 +751,12 @@ namespace KimChat
 
             if(loginTab[1] == true)
             {
-                // 9618 is the ▒ block used as the cursor in the login boxes.
-                slice[0] = slice[1] = slice[2] = (char)9618;
+                // ▒ is the block used as the cursor in the login boxes.
+                slice[0] = slice[1] = slice[2] = '▒';
             }
             else
             {
-                slice[0] = slice[1] = slice[2] = (char)32;
+                slice[0] = slice[1] = slice[2] = ' ';
             }
 
             if (loginTab[0] == true)
@@ -780,12 +780,12 @@ namespace KimChat
             // not have focus.
             if (passwordLogin.Length != 0 && loginTab[0] == false)
             {
-                slice[1] = (char)0;
+                slice[1] = '\0';
             }
 
             if (userNameLogin.Length != 0 && loginTab[0] == true)
             {
-                slice[0] = (char)0;
+                slice[0] = '\0';
             }
 
             stringyString += offset(58, "Username:[" + userNameLogin + slice[0].ToString() + "]\n");
