@@ -561,10 +561,6 @@ namespace KimChat
 
         public void DrawScene(System.Windows.Media.DrawingContext args, Canvas myCanvas)
         {
-            // Actual H and W of the display
-            int windowWidth = Convert.ToInt32(this.ActualWidth);
-            int windowHeight = Convert.ToInt32(this.ActualHeight);
-
             if (open)
             {
                 // The login screen runs in three phases: capture the flag text once, type it out
@@ -699,8 +695,7 @@ namespace KimChat
         /// </summary>
         public string center(String toCenter)
         { //Verticle lines are 9474
-            int centerOff = 0;
-            centerOff = (blockWidth - toCenter.Length) / 2;
+            int centerOff = (blockWidth - toCenter.Length) / 2;
             if ((centerOff % 2) == 1)
             {
                 centerOff -= 1;
@@ -791,8 +786,7 @@ namespace KimChat
             stringyString += offset(58, "Username:[" + userNameLogin + slice[0].ToString() + "]\n");
 
 
-            String censor;
-            censor = "";
+            String censor = "";
             // The password is shown only as one dot per character.
             for(int i = 0; i < passwordLogin.Length; i ++)
             {

@@ -53,10 +53,9 @@ namespace KimChat
             file.WriteLine("0");
             file.WriteLine("100");
             file.Close();
-            Boolean state = true;
             this.userName = userName;
 
-            return state;
+            return true;
 
         }
 
