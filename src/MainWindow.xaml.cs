@@ -468,7 +468,7 @@ namespace KimChat
 
             if (amLoggedIn)
             {
-                for (int i = 0; i < 15; i++)
+                for (int i = 0; i < lineNumber.Length; i++)
                 {
                     if (lineNumber[i])
                     {
@@ -879,7 +879,7 @@ namespace KimChat
             counter += 1;
             stringyString += thePosts.lastPosts[counter] + spaces(thePosts.offsetSpacesLeft[counter]) + "│ ┌────────────────────────────────────────┐" + "\n";
             counter += 1;
-            for (int i = 0; i < 15; i++)
+            for (int i = 0; i < messages.Length; i++)
             {
                 int spaceLeft = 40;
                 string padding = "";

@@ -15,13 +15,11 @@ namespace KimChat
     {
 
         /// <summary>
-        /// Sized to exactly the indices 0 to 49 set in the constructor. newPost assumes this
-        /// length.
+        /// Sized to exactly the indices 0 to 49 set in the constructor.
         /// </summary>
         public string[] users = new string[50];
         /// <summary>
-        /// Sized to exactly the indices 0 to 99 set in the constructor. newPost assumes this
-        /// length.
+        /// Sized to exactly the indices 0 to 99 set in the constructor.
         /// </summary>
         public string[] postList = new string[100];
         /// <summary>
@@ -202,12 +200,11 @@ namespace KimChat
             // bot post, not whether one is possible.
             if (RNG.Next(0, 351) == 1)
             {
-                // The bounds 50 and 100 must match the lengths of users and postList, because
-                // Next(0, n) returns 0 to n-1. A larger bound throws IndexOutOfRangeException, and
-                // a smaller one means the last entries are never picked. Every slot in both arrays
-                // is filled in the constructor, so no null name or text reaches addPost. Each
-                // index is equally likely, so a text stored in two slots comes up twice as often.
-                thePosts.addPost(users[RNG.Next(0,50)], postList[RNG.Next(0,100)], spaces, userLove);
+                // Next(0, n) returns 0 to n-1, so any index of users and postList can be picked.
+                // Every slot in both arrays is filled in the constructor, so no null name or text
+                // reaches addPost. Each index is equally likely, so a text stored in two slots
+                // comes up twice as often.
+                thePosts.addPost(users[RNG.Next(0, users.Length)], postList[RNG.Next(0, postList.Length)], spaces, userLove);
             }
         }
 

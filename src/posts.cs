@@ -13,7 +13,7 @@ namespace KimChat
 
         public posts()
         {
-            for (int i = 0; i < 30; i++)
+            for (int i = 0; i < lastPosts.Length; i++)
             {
                 lastPosts[i] = "";
                 offsetSpacesLeft[i] = 90;
@@ -84,7 +84,7 @@ namespace KimChat
                     {
                         for (int c = (i + spaceFree); c > 0; c--)
                         {
-                            if (c < 30)
+                            if (c < lastPosts.Length)
                                 lastPosts[c] = lastPosts[c - 1];
 
                         }
