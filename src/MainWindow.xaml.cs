@@ -56,7 +56,7 @@ namespace KimChat
 
         bool unlogged = true;
 
-        System.Windows.Point cores;
+        System.Windows.Point clickPosition;
 
         //Login
         bool amLoggedIn = false;
@@ -115,8 +115,8 @@ namespace KimChat
                 // This is the hit box for the "Censor Kim-oticons" toggle in the side panel. The
                 // toggle only affects posts made after it changes, because addPost censors at post
                 // time.
-                cores = e.GetPosition(myCanvas);
-                if (cores.X >= 985 && cores.X <= 1050 && cores.Y >= 125 && cores.Y <= 150)
+                clickPosition = e.GetPosition(myCanvas);
+                if (clickPosition.X >= 985 && clickPosition.X <= 1050 && clickPosition.Y >= 125 && clickPosition.Y <= 150)
                 {
                     if (thePosts.censorMes)
                     {
